@@ -1,5 +1,4 @@
 using System;
-using System.Windows.Forms;
 
 using SELLELOR.Applications.DistributionHistory.GUI;
 
@@ -11,12 +10,13 @@ namespace SELLELOR.Applications.DistributionHistory
     static class Program
     {
         /// <summary>
-        /// Runs the Distribution History dialog.
+        /// Runs the Distribution History dialog. It is shown modally, since its Close button and
+        /// Esc only set DialogResult, which closes a modal form alone.
         /// </summary>
         [STAThread]
         static void Main()
         {
-            Application.Run(new DistributionHistoryDlg());
+            new DistributionHistoryDlg().ShowDialog();
         }
     }
 }
