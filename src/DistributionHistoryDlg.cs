@@ -353,7 +353,15 @@ namespace SELLELOR.Applications.DistributionHistory.GUI
                     return;
                 }
 
-                File.Copy(sFileName, saveFileDialog.FileName, true);
+                try
+                {
+                    File.Copy(sFileName, saveFileDialog.FileName, true);
+                }//try-end
+                catch (Exception ex)
+                {
+                    logger.Error("DistributionHistoryDlg : toolStripButton_BackUp_Click(): ex = " + ex.Message);
+                    MessageBox.Show(this, resmgr.GetString("IDS_INSTALL_REASON_UNKNOWN"), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }//catch-end
 
                 //if plaintext file exist, encrypt and delete this file.
                 if (File.Exists(sFileName) == true)
@@ -508,7 +516,15 @@ namespace SELLELOR.Applications.DistributionHistory.GUI
                     return;
                 }
 
-                File.Copy(sFileName, saveFileDialog.FileName, true);
+                try
+                {
+                    File.Copy(sFileName, saveFileDialog.FileName, true);
+                }//try-end
+                catch (Exception ex)
+                {
+                    logger.Error("DistributionHistoryDlg : button_export_Click(): ex = " + ex.Message);
+                    MessageBox.Show(this, resmgr.GetString("IDS_INSTALL_REASON_UNKNOWN"), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }//catch-end
 
                 //if plaintext file exist, encrypt and delete this file.
                 if (File.Exists(sFileName) == true)

@@ -127,14 +127,18 @@ namespace SELLELOR.Applications.DistributionHistory.Tests
         }
 
         /// <summary>
-        /// Clicks the export button and saves to that file.
+        /// Clicks the export button, saves to that file and answers the form that follows, if given.
         /// </summary>
-        private static void SaveAs(Form dlg, string button, string fileName)
+        private static void SaveAs(Form dlg, string button, string fileName, Action<Form> then = null)
         {
             Answer(form =>
             {
                 form.Controls.OfType<ComboBox>().First(box => box.DropDownStyle == ComboBoxStyle.DropDown).Text = fileName;
                 Press(form, "Save");
+                if (then != null)
+                {
+                    Answer(then);
+                }
             });
             Press(dlg, button);
         }
@@ -224,7 +228,7 @@ namespace SELLELOR.Applications.DistributionHistory.Tests
 
         /// <summary>
         /// Export: the chosen file holds the history as plaintext XML, the store stays encrypted,
-        /// no plaintext is left in Data; with no store, nothing is written.
+        /// no plaintext is left in Data, also when the file can't be written; with no store, nothing is written.
         /// </summary>
         [Theory]
         [InlineData("btn_export")]
@@ -242,6 +246,11 @@ namespace SELLELOR.Applications.DistributionHistory.Tests
                     List<DistributionHistoryDataValue> exported = (List<DistributionHistoryDataValue>)new XmlSerializer(typeof(List<DistributionHistoryDataValue>)).Deserialize(stream);
                     Assert.Equal(new[] { "a.pdf", "b.pdf" }, exported.Select(row => row.FileName));
                 }
+                Assert.DoesNotContain("a.pdf", File.ReadAllText(m_store));
+                Assert.False(File.Exists(m_store + ".xml"));
+
+                // A target that can't be written: the error box shows, the store stays encrypted.
+                SaveAs(dlg, button, "/proc/" + button + ".xml", box => Press(box, "OK"));
                 Assert.DoesNotContain("a.pdf", File.ReadAllText(m_store));
                 Assert.False(File.Exists(m_store + ".xml"));
 
