@@ -132,6 +132,7 @@ namespace SELLELOR.Applications.DistributionHistory.GUI
                                 break;
                             }
                             default:
+                                result = null;
                                 break;
                         }//switch-end
 
