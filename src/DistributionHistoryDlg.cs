@@ -87,7 +87,7 @@ namespace SELLELOR.Applications.DistributionHistory.GUI
 
                 string result = null;
                 string strReason = null;
-                string monitorFolderID = null;
+                string destination = null;
                 string infoFile = null;
                 string condiID = null;
 
@@ -95,10 +95,10 @@ namespace SELLELOR.Applications.DistributionHistory.GUI
                 int success = 0;
                 int failed = 0;
                 int deleted = 0;
-                // nTotalID counts every row, including results that match no case. The total can
+                // total counts every row, including results that match no case. The total can
                 // therefore exceed success + failed + deleted. Example: 3 success, 1 failed, 1
                 // RemoteDeleted, 1 PrinterDeleted gives a total of 6.
-                int nTotalID = 0;
+                int total = 0;
 
                 // Resize the grid to the original size - Workaround for remove row selection
                 dataGrid_DistributionHistory.Size = new Size(700, 200);
@@ -161,15 +161,15 @@ namespace SELLELOR.Applications.DistributionHistory.GUI
                         if (historyInfo.Result == DistributionHistoryDataValue.SendingResult.RemoteDeleted ||
                             historyInfo.Result == DistributionHistoryDataValue.SendingResult.PrinterDeleted)
                         {
-                            monitorFolderID = resmgr.GetString("IDS_DELETED_FOLDER");
+                            destination = resmgr.GetString("IDS_DELETED_FOLDER");
                         }
                         else if (historyInfo.Result == DistributionHistoryDataValue.SendingResult.Failed)
                         {
-                            monitorFolderID = string.Empty;
+                            destination = string.Empty;
                         }
                         else
                         {
-                            monitorFolderID = historyInfo.Destination;
+                            destination = historyInfo.Destination;
                         }
 
                         // defValue is 0, so condition IDs of 0 or below are shown blank. Example:
@@ -195,7 +195,7 @@ namespace SELLELOR.Applications.DistributionHistory.GUI
                         }
 
                         //update total
-                        ++nTotalID;
+                        ++total;
 
                         //add the history data to the table
                         distributionHistoryDataSet.DataTable1.AddDataTable1Row
@@ -207,7 +207,7 @@ namespace SELLELOR.Applications.DistributionHistory.GUI
                              historyInfo.UserName, 
                              historyInfo.SourceMFP, 
                              condiID, 
-                             monitorFolderID, 
+                             destination, 
                              infoFile);
 
                         //display resource file
@@ -223,7 +223,7 @@ namespace SELLELOR.Applications.DistributionHistory.GUI
                         // designer text.
                         label_logFailed.Text = failed.ToString();
                         label_LogSuccess.Text = success.ToString();
-                        label_logTotal.Text = nTotalID.ToString();
+                        label_logTotal.Text = total.ToString();
                     }//foreach-end
                 }//if-end
 
