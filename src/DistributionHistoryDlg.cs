@@ -345,10 +345,10 @@ namespace SELLELOR.Applications.DistributionHistory.GUI
             {
                 logger.Debug("DistributionHistoryDlg : toolStripButton_BackUp_Click(): CurrentPath = " + Directory.GetCurrentDirectory());
 
-                EncryptFile m_encFile = new EncryptFile();
+                EncryptFile encFile = new EncryptFile();
 
                 //if the file does not exist, failed to decrypt.
-                if (m_encFile.DecryptDataFile(sEncFileName, sFileName) == false)
+                if (encFile.DecryptDataFile(sEncFileName, sFileName) == false)
                 {
                     logger.Error("EnvironmentData AddDistributionHistory(): failed DecryptDataFile():");
                     return;
@@ -367,7 +367,7 @@ namespace SELLELOR.Applications.DistributionHistory.GUI
                 //if plaintext file exist, encrypt and delete this file.
                 if (File.Exists(sFileName) == true)
                 {
-                    if (m_encFile.EncryptDataFile(sFileName, sEncFileName) == true)
+                    if (encFile.EncryptDataFile(sFileName, sEncFileName) == true)
                     {
                         File.Delete(sFileName);
                     }
@@ -508,10 +508,10 @@ namespace SELLELOR.Applications.DistributionHistory.GUI
             {
                 logger.Debug("DistributionHistoryDlg : toolStripButton_BackUp_Click(): CurrentPath = " + Directory.GetCurrentDirectory());
 
-                EncryptFile m_encFile = new EncryptFile();
+                EncryptFile encFile = new EncryptFile();
 
                 //if the file does not exist, failed to decrypt.
-                if (m_encFile.DecryptDataFile(sEncFileName, sFileName) == false)
+                if (encFile.DecryptDataFile(sEncFileName, sFileName) == false)
                 {
                     logger.Error("EnvironmentData AddDistributionHistory(): failed DecryptDataFile():");
                     return;
@@ -530,7 +530,7 @@ namespace SELLELOR.Applications.DistributionHistory.GUI
                 //if plaintext file exist, encrypt and delete this file.
                 if (File.Exists(sFileName) == true)
                 {
-                    if (m_encFile.EncryptDataFile(sFileName, sEncFileName) == true)
+                    if (encFile.EncryptDataFile(sFileName, sEncFileName) == true)
                     {
                         File.Delete(sFileName);
                     }
