@@ -82,8 +82,7 @@ namespace SELLELOR.Applications.DistributionHistory.GUI
             {      
                 logger.Debug("DistributionHistoryDlg : DistributionHistoryDlg_Load() was called...");   
                 // Get distribution history list
-                List<DistributionHistoryDataValue> historyList = new List<DistributionHistoryDataValue>();
-                historyList = m_distributionHistoryData.GetDistributionHistoryList();
+                List<DistributionHistoryDataValue> historyList = m_distributionHistoryData.GetDistributionHistoryList();
 
                 string result = null;
                 string strReason = null;
@@ -234,10 +233,10 @@ namespace SELLELOR.Applications.DistributionHistory.GUI
                 {
                     btn_delete.Enabled = btn_export.Enabled = false;
                     //clear display log
-                    label_logDeleted.Text = (defValue).ToString();
-                    label_logFailed.Text = (defValue).ToString();
-                    label_LogSuccess.Text = (defValue).ToString();
-                    label_logTotal.Text = (defValue).ToString();
+                    label_logDeleted.Text = defValue.ToString();
+                    label_logFailed.Text = defValue.ToString();
+                    label_LogSuccess.Text = defValue.ToString();
+                    label_logTotal.Text = defValue.ToString();
                 }//if-end
                 else
                 {
