@@ -39,8 +39,8 @@ namespace SELLELOR.Applications.DistributionHistory.GUI
             this.button_Help = new System.Windows.Forms.Button();
             this.button_About = new System.Windows.Forms.Button();
             this.label7 = new System.Windows.Forms.Label();
-            this.button1 = new System.Windows.Forms.Button();
-            this.button2 = new System.Windows.Forms.Button();
+            this.btn_clearHistory = new System.Windows.Forms.Button();
+            this.btn_backUp = new System.Windows.Forms.Button();
             this.btn_delete = new System.Windows.Forms.Button();
             this.btn_export = new System.Windows.Forms.Button();
             this.groupBox_detail = new System.Windows.Forms.GroupBox();
@@ -154,21 +154,21 @@ namespace SELLELOR.Applications.DistributionHistory.GUI
             resources.ApplyResources(this.label7, "label7");
             this.label7.Name = "label7";
             // 
-            // button1
+            // btn_clearHistory
             // 
-            this.button1.BackColor = System.Drawing.Color.Transparent;
-            resources.ApplyResources(this.button1, "button1");
-            this.button1.Name = "button1";
-            this.button1.UseVisualStyleBackColor = false;
-            this.button1.Click += new System.EventHandler(this.toolStripButton_Delete_Click);
+            this.btn_clearHistory.BackColor = System.Drawing.Color.Transparent;
+            resources.ApplyResources(this.btn_clearHistory, "btn_clearHistory");
+            this.btn_clearHistory.Name = "btn_clearHistory";
+            this.btn_clearHistory.UseVisualStyleBackColor = false;
+            this.btn_clearHistory.Click += new System.EventHandler(this.toolStripButton_Delete_Click);
             // 
-            // button2
+            // btn_backUp
             // 
-            this.button2.BackColor = System.Drawing.Color.Transparent;
-            resources.ApplyResources(this.button2, "button2");
-            this.button2.Name = "button2";
-            this.button2.UseVisualStyleBackColor = false;
-            this.button2.Click += new System.EventHandler(this.toolStripButton_BackUp_Click);
+            this.btn_backUp.BackColor = System.Drawing.Color.Transparent;
+            resources.ApplyResources(this.btn_backUp, "btn_backUp");
+            this.btn_backUp.Name = "btn_backUp";
+            this.btn_backUp.UseVisualStyleBackColor = false;
+            this.btn_backUp.Click += new System.EventHandler(this.toolStripButton_BackUp_Click);
             // 
             // btn_delete
             // 
@@ -313,8 +313,8 @@ namespace SELLELOR.Applications.DistributionHistory.GUI
             this.Controls.Add(this.groupBox_detail);
             this.Controls.Add(this.btn_export);
             this.Controls.Add(this.btn_delete);
-            this.Controls.Add(this.button2);
-            this.Controls.Add(this.button1);
+            this.Controls.Add(this.btn_backUp);
+            this.Controls.Add(this.btn_clearHistory);
             this.Controls.Add(this.label7);
             this.Controls.Add(this.button_About);
             this.Controls.Add(this.button_Help);
@@ -347,8 +347,8 @@ namespace SELLELOR.Applications.DistributionHistory.GUI
         private System.Windows.Forms.Button button_Help;
         private System.Windows.Forms.Button button_About;
         private System.Windows.Forms.Label label7;
-        private System.Windows.Forms.Button button1;
-        private System.Windows.Forms.Button button2;
+        private System.Windows.Forms.Button btn_clearHistory;
+        private System.Windows.Forms.Button btn_backUp;
         private System.Windows.Forms.Button btn_delete;
         private System.Windows.Forms.Button btn_export;
         private System.Windows.Forms.GroupBox groupBox_detail;

@@ -300,15 +300,15 @@ namespace SELLELOR.Applications.DistributionHistory.GUI
                     DistributionHistoryDlg_Load(sender, e);
                 }//else-end     
            
-                // button1 follows the row count after the reload. If deletion failed, the table
+                // btn_clearHistory follows the row count after the reload. If deletion failed, the table
                 // was not cleared and the button stays enabled.
                 if(distributionHistoryDataSet.DataTable1.Count <= 0)
                 {
-                    button1.Enabled = false;
+                    btn_clearHistory.Enabled = false;
                 }//if-end
                 else
                 {
-                    button1.Enabled = true ;
+                    btn_clearHistory.Enabled = true ;
                 }//else-end
             }//try-end
             catch (Exception ex)
@@ -469,13 +469,13 @@ namespace SELLELOR.Applications.DistributionHistory.GUI
 
                 if (distributionHistoryDataSet.DataTable1.Count <= 0)
                 {
-                    // button1 mirrors the delete and export buttons: it is enabled only while the
+                    // btn_clearHistory mirrors the delete and export buttons: it is enabled only while the
                     // table has rows.
-                    button1.Enabled = false;
+                    btn_clearHistory.Enabled = false;
                 }//if-end
                 else
                 {
-                    button1.Enabled = true;
+                    btn_clearHistory.Enabled = true;
                 }//else-end
             }//try-end
             catch (Exception ex)

@@ -205,7 +205,7 @@ namespace SELLELOR.Applications.DistributionHistory.Tests
         /// </summary>
         [Theory]
         [InlineData("btn_delete", "No", "Yes")]
-        [InlineData("button1", "Cancel", "OK")]
+        [InlineData("btn_clearHistory", "Cancel", "OK")]
         public void DeleteAllAsksThenEmptiesTheHistory(string button, string decline, string confirm)
         {
             WriteStore(Row(SendingResult.Success), Row(SendingResult.Failed));
@@ -232,7 +232,7 @@ namespace SELLELOR.Applications.DistributionHistory.Tests
         /// </summary>
         [Theory]
         [InlineData("btn_export")]
-        [InlineData("button2")]
+        [InlineData("btn_backUp")]
         public void ExportSavesTheHistoryAsXml(string button)
         {
             WriteStore(Row(SendingResult.Success, "a.pdf"), Row(SendingResult.Failed, "b.pdf"));
